@@ -1,0 +1,35 @@
+using System;
+using System.Windows.Input;
+using TodoList.ViewModel;
+
+namespace TodoList
+{
+    class SaveCommand : ICommand
+    {
+        public bool CanExecute(object parameter)
+        {
+            return true;
+        }
+
+        public event EventHandler CanExecuteChanged;
+
+        public void Execute(object parameter)
+        {
+            var vm = parameter as TodoVM;
+
+            var newTodo = vm.Todo;
+            var items = TodoList.Common.Utils.GetTodoList(vm.FileName);
+            // The new task has no Id assigned yet; SaveTodoItem numbers it by its position when it
+            // writes the file.
+            items.Add(newTodo);
+
+            TodoList.Common.Utils.SaveTodoItem(vm.FileName,items);
+
+            vm.TodoList = items;
+            // Reloads from disk so the shown tasks carry the Ids that were just written.
+            vm.LoadAction.Execute(parameter);
+
+            Console.WriteLine("Save clicked");            
+        }
+    }
+}
