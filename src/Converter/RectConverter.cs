@@ -14,7 +14,7 @@ namespace TodoList.Converter
             double height = (double)values[0];
             double width = (double)values[1];
 
-            return new Rect(0, 0, height, width);
+            return new Rect(0, 0, width, height);
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
