@@ -73,6 +73,7 @@ namespace TodoList.Tests
 
             var items = XDocument.Load(file).Element("todo").Elements("todoitem").ToList();
             Assert.Equal(new[] { "1", "2" }, items.Select(i => (string)i.Attribute("Id")));
+            Assert.Equal(new[] { "1", "2" }, tasks.Select(t => t.Id));
             for (int i = 0; i < tasks.Count; i++)
             {
                 Assert.Equal(tasks[i].Title, (string)items[i].Attribute("Title"));

@@ -46,17 +46,18 @@ namespace TodoList.Common
 
                 foreach (XElement element in xmlList)
                 {
-                    // Every attribute must be present, and CompletedStatus must parse as an int;
-                    // otherwise the read stops at this element.
+                    // A missing Id, Priority or State, or a CompletedStatus that is not a number,
+                    // is read as the new-task default (an empty Id), and other missing attributes
+                    // as null, so one bad element does not cut off the tasks after it.
                     Todo todoItem = new Todo()
                     {
-                        Id = element.Attribute("Id").Value,
-                        Title = element.Attribute("Title").Value,
-                        CompletedStatus = Int32.Parse(element.Attribute("CompletedStatus").Value),
-                        DueDate = element.Attribute("DueDate").Value,
-                        Priority = element.Attribute("Priority").Value,
-                        State = element.Attribute("State").Value,
-                        Description = element.Attribute("Description").Value
+                        Id = (string)element.Attribute("Id") ?? string.Empty,
+                        Title = (string)element.Attribute("Title"),
+                        CompletedStatus = Int32.TryParse((string)element.Attribute("CompletedStatus"), out int completedStatus) ? completedStatus : 0,
+                        DueDate = (string)element.Attribute("DueDate"),
+                        Priority = (string)element.Attribute("Priority") ?? ((int)Priorities.Medium).ToString(),
+                        State = (string)element.Attribute("State") ?? ((int)States.NotStarted).ToString(),
+                        Description = (string)element.Attribute("Description")
                     };
 
                     todos.Add(todoItem);
@@ -64,8 +65,8 @@ namespace TodoList.Common
             }
             catch (Exception ex)
             {
-                // After an error the list keeps the tasks read before the failure, so a partial
-                // list can be returned.
+                // Errors come before the first task is read (a file that cannot be written or
+                // loaded, or has no todo element), so the list is returned empty.
                 var dialog1 = new ModernDialog()
                 {
                     Content = string.Format("Error! {0} ", ex.Message),
@@ -80,7 +81,8 @@ namespace TodoList.Common
 
         /// <summary>
         /// Writes the list in order as the whole file, replacing its contents. Ids are renumbered
-        /// from 1, so the third task always gets Id 3 and stored Ids never carry over.
+        /// from 1, in the file and on the tasks given, so the third task always gets Id 3, stored
+        /// Ids never carry over, and the list still matches the file.
         /// </summary>
         public static void SaveTodoItem(string FileName,List<Todo> todoList)
         {            
@@ -91,6 +93,7 @@ namespace TodoList.Common
             {
                 XElement item = new XElement("todoitem");
 
+                todo.Id = i.ToString();
                 item.SetAttributeValue("Id", i);
                 item.SetAttributeValue("Title",todo.Title);
                 item.SetAttributeValue("CompletedStatus",todo.CompletedStatus);
