@@ -11,7 +11,7 @@ namespace TodoList.Command
 {
     class EditCommand : ICommand
     {
-        TodoDeleteBind todoMerget;
+        TodoDeleteBind todoBind;
         TodoVM vm;
         /// <summary>
         /// Determines whether the command can execute with the specified parameter.
@@ -24,13 +24,13 @@ namespace TodoList.Command
         {
             // Execute reads the fields cached here rather than its own parameter, so it relies on
             // CanExecute having been called with the same parameter.
-            todoMerget = parameter as TodoDeleteBind;
-            if (todoMerget == null)
+            todoBind = parameter as TodoDeleteBind;
+            if (todoBind == null)
                 return true;
 
-            vm = todoMerget.TodoViewModel;
+            vm = todoBind.TodoViewModel;
 
-            string id = todoMerget.Id as string;
+            string id = todoBind.Id as string;
 
             if (id == null)
                 return false;
@@ -49,25 +49,25 @@ namespace TodoList.Command
         /// <param name="parameter">The parameter.</param>
         public void Execute(object parameter)
         {
-            string id = todoMerget.Id as string;
+            string id = todoBind.Id as string;
             if (id == null)
                 return;
 
             var list = Common.Utils.GetTodoList(vm.FileName);
             var item = list.Where(to => to.Id.Equals(id)).FirstOrDefault();            
 
-            ModernDialog editControl = new ModernDialog();
-            editControl.Title = "Edit Task";
+            ModernDialog dialog = new ModernDialog();
+            dialog.Title = "Edit Task";
 
             vm.Todo = item;
 
-            EditControl editControl1 = new EditControl();
+            EditControl editControl = new EditControl();
             // The dialog is kept in Tag so EditSave can close it when the edit is saved.
-            editControl1.Tag = editControl;
-            editControl1.DataContext = vm;
+            editControl.Tag = dialog;
+            editControl.DataContext = vm;
 
-            editControl.Content = editControl1;
-            editControl.ShowDialog();
+            dialog.Content = editControl;
+            dialog.ShowDialog();
 
         }
     }

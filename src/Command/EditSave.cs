@@ -29,7 +29,7 @@ namespace TodoList.Command
             var editControl = todoBind.ObjectType as EditControl;
 
             var list = Common.Utils.GetTodoList(vm.FileName);
-            var item = list.Where(item2 => item2.Id.Equals(vm.Todo.Id)).FirstOrDefault();
+            var item = list.Where(todo => todo.Id.Equals(vm.Todo.Id)).FirstOrDefault();
             
             // The edited task is appended, so after saving it comes last and gets the highest Id.
             list.Remove(item);
@@ -39,8 +39,8 @@ namespace TodoList.Command
 
             vm.TodoList = list;
 
-            var modelDilog = editControl.Tag as ModernDialog;
-            modelDilog.Close();
+            var dialog = editControl.Tag as ModernDialog;
+            dialog.Close();
 
 
             Console.WriteLine("Item Edit");

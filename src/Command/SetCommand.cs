@@ -15,10 +15,10 @@ namespace TodoList.Command
 
         public void Execute(object parameter)
         {
-            OpenFileDialog opfile = new OpenFileDialog();
-            opfile.Filter = "Xml files (*.xml)|*.xml";           
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Filter = "Xml files (*.xml)|*.xml";           
 
-            bool? result = opfile.ShowDialog();
+            bool? result = openFileDialog.ShowDialog();
             // A cancelled or closed dialog keeps the current file.
             if (result != true)
                 return;
@@ -26,7 +26,7 @@ namespace TodoList.Command
             var vm = parameter as ViewModel.TodoVM;
 
             // Must be set before LoadAction runs, because LoadCommand reads vm.FileName.
-            vm.FileName = opfile.FileName;
+            vm.FileName = openFileDialog.FileName;
 
             vm.LoadAction.Execute(parameter);
 

@@ -67,13 +67,13 @@ namespace TodoList.Common
             {
                 // Errors come before the first task is read (a file that cannot be written or
                 // loaded, or has no todo element), so the list is returned empty.
-                var dialog1 = new ModernDialog()
+                var dialog = new ModernDialog()
                 {
                     Content = string.Format("Error! {0} ", ex.Message),
                     Title = "Todo List Error"
                 };                
 
-                dialog1.ShowDialog();
+                dialog.ShowDialog();
             }
 
             return todos;

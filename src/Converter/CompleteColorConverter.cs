@@ -13,11 +13,11 @@ namespace TodoList.Converter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            int state = Int32.Parse(value.ToString());
+            int status = Int32.Parse(value.ToString());
             // A code that matches no CompleteStatus member stays AliceBlue.
             SolidColorBrush returnValue = Brushes.AliceBlue;
 
-            switch (state)
+            switch (status)
             {
                 case (int)CompleteStatus.ZeroPercent:
                     returnValue = Brushes.DarkRed;

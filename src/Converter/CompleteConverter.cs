@@ -14,10 +14,10 @@ namespace TodoList.Converter
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             // Non-numeric input throws FormatException.
-            int state = Int32.Parse(value.ToString());
+            int status = Int32.Parse(value.ToString());
             int returnValue = 0;
 
-            switch (state)
+            switch (status)
             {
                 case (int)CompleteStatus.ZeroPercent:
                     returnValue = 0;
