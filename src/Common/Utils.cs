@@ -53,7 +53,7 @@ namespace TodoList.Common
                     {
                         Id = (string)element.Attribute("Id") ?? string.Empty,
                         Title = (string)element.Attribute("Title"),
-                        CompletedStatus = Int32.TryParse((string)element.Attribute("CompletedStatus"), out int completedStatus) ? completedStatus : 0,
+                        CompletedStatus = Int32.TryParse((string)element.Attribute("CompletedStatus"), out int completedStatus) ? completedStatus : (int)CompleteStatus.ZeroPercent,
                         DueDate = (string)element.Attribute("DueDate"),
                         Priority = (string)element.Attribute("Priority") ?? ((int)Priorities.Medium).ToString(),
                         State = (string)element.Attribute("State") ?? ((int)States.NotStarted).ToString(),

@@ -30,7 +30,7 @@ namespace TodoList.ViewModel
             // New-task defaults: due now, Medium priority, NotStarted, completion code 0.
             this.todo = new Todo()
             {
-                CompletedStatus = 0,
+                CompletedStatus = (int)Common.CompleteStatus.ZeroPercent,
                 Description = string.Empty,
                 DueDate = DateTime.Now.ToString(),
                 Priority = ((int)Common.Priorities.Medium).ToString(),
@@ -40,7 +40,7 @@ namespace TodoList.ViewModel
 
             this.todoList = new List<Todo>();
 
-            this.FileName = Common.Utils.GetLastFile("lastFile");
+            this.FileName = Common.Utils.GetLastFile(Properties.Settings.Default.LastFileItem);
 
             // An empty file name makes this load fall into the error dialog and leaves the list
             // empty.
