@@ -17,11 +17,10 @@ namespace TodoList
         {
             var vm = parameter as TodoVM;
 
-            var newTodo = vm.Todo;
             var items = TodoList.Common.Utils.GetTodoList(vm.FileName);
             // The new task has no Id assigned yet; SaveTodoItem numbers it by its position when it
             // writes the file.
-            items.Add(newTodo);
+            items.Add(vm.Todo);
 
             TodoList.Common.Utils.SaveTodoItem(vm.FileName,items);
 

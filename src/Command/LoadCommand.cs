@@ -28,8 +28,7 @@ namespace TodoList.Command
         {
             vm = parameter as TodoVM;
             // Re-reads the whole file, so the view shows the Ids as they were saved.
-            var list = TodoList.Common.Utils.GetTodoList(vm.FileName);
-            vm.TodoList = list;
+            vm.TodoList = Utils.GetTodoList(vm.FileName);
         }
     }
 }

@@ -19,8 +19,7 @@ namespace TodoList.Common
             get
             {
                 var myDocument = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-                var location = myDocument + "\\" + "ModernTodo";
-                return location;
+                return myDocument + "\\" + "ModernTodo";
             }
         }
 
@@ -154,9 +153,7 @@ namespace TodoList.Common
 
                 // The value is always read from the attribute named by the LastFileItem setting;
                 // key only matters when a new settings file is written.
-                var result = xmlElement.Attribute(Properties.Settings.Default.LastFileItem).Value;
-
-                return result;
+                return xmlElement.Attribute(Properties.Settings.Default.LastFileItem).Value;
             }
             catch(Exception ex)
             {
