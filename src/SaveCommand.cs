@@ -25,7 +25,8 @@ namespace TodoList
             TodoList.Common.Utils.SaveTodoItem(vm.FileName,items);
 
             vm.TodoList = items;
-            // Reloads from disk so the shown tasks carry the Ids that were just written.
+            // SaveTodoItem has already set the Ids; reloading from disk gives the view its own
+            // objects, apart from vm.Todo, which the add form still edits.
             vm.LoadAction.Execute(parameter);
 
             Console.WriteLine("Save clicked");            

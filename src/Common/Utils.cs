@@ -45,9 +45,9 @@ namespace TodoList.Common
 
                 foreach (XElement element in xmlList)
                 {
-                    // A missing Id, Priority or State, or a CompletedStatus that is not a number,
-                    // is read as the new-task default (an empty Id), and other missing attributes
-                    // as null, so one bad element does not cut off the tasks after it.
+                    // A missing Id is read as empty; a missing Priority or State, or a
+                    // CompletedStatus that is not a number, takes the new-task default; other
+                    // missing attributes stay null. So one bad element does not cut off the rest.
                     Todo todoItem = new Todo()
                     {
                         Id = (string)element.Attribute("Id") ?? string.Empty,
